@@ -74,7 +74,8 @@ static class SobreTests
             while ( r.Read() )
             {
                var cols = new List<string>();
-               for ( int i = 0; i < r.FieldCount; i++ ) cols.Add(Convert.ToString(r.GetValue(i)));
+               for ( int i = 0; i < r.FieldCount; i++ )
+                  cols.Add(r.GetValue(i) is DateTime ? ((DateTime)r.GetValue(i)).ToString("yyyy-MM-dd HH:mm:ss") : Convert.ToString(r.GetValue(i)));
                rows.Add(string.Join("|", cols));
             }
          return string.Join(";", rows);
@@ -112,6 +113,71 @@ static class SobreTests
          }
          p = Open("UPD,1,99");
          Equal("", p["SOBREFECHA"] + p["SOBREESTADO"], "missing envelope");
+      });
+      Test("insert: the envelope and its typed lines are stored, the form clears for the next one", () => {
+         Page p = Open("INS,1,0");
+         p.Fields["SOBREID"] = "7"; p.Fields["SOBREFECHA"] = "02/06/26"; p.Fields["SOBREFECHAHORA"] = "02/06/26 11:45"; p.Fields["SOBREESTADO"] = "PENDIENTE";
+         p.Row(1, "M1", "Glosa uno"); p.Row(2, "M2", "Glosa dos");
+         p = Post(p, "EENTER.");
+         Equal("1|7|2026-06-02 00:00:00|2026-06-02 11:45:00|PENDIENTE", Sql("SELECT EmpresaId, SobreId, SobreFecha, SobreFechaHora, SobreEstado FROM Sobre WHERE SobreId = 7"), "stored envelope");
+         Equal("M1|Glosa uno;M2|Glosa dos", Sql("SELECT SobreMotivo, SobreGlosa FROM SobreRechazoDGI WHERE SobreId = 7 ORDER BY 1"), "stored lines");
+         Check(p.Shows("Los datos fueron agregados"), "added message");
+         Equal("1|0||", p["EMPRESAID"] + "|" + p["SOBREID"] + "|" + p["SOBREESTADO"] + "|" + p["SOBREMOTIVO_0001"], "cleared form");
+      });
+      Test("update: changed fields, a changed, a deleted and an added line are stored; the page returns to its caller", () => {
+         Page p = Open("UPD,1,5", "http://127.0.0.1/caller.aspx");
+         p.Fields["SOBREESTADO"] = "RECHAZADO"; p.Fields["SOBREFECHA"] = "03/05/26";
+         p.Row(1, null, "Firma vencida");
+         p.Fields["nRcdDeleted_33_0002"] = "1";
+         p.Row(3, "E03", "Nueva");
+         p = Post(p, "EENTER.");
+         Equal("->http://127.0.0.1/caller.aspx", p.Url, "return to caller");
+         Equal("RECHAZADO|2026-05-03 00:00:00|2026-05-01 10:30:00", Sql("SELECT SobreEstado, SobreFecha, SobreFechaHora FROM Sobre WHERE SobreId = 5"), "stored envelope");
+         Equal("E01|Firma vencida;E03|Nueva", Sql("SELECT SobreMotivo, SobreGlosa FROM SobreRechazoDGI WHERE SobreId = 5 ORDER BY 1"), "stored lines");
+      });
+      Test("delete: Eliminar, and Confirmar in DLT, remove the envelope and its lines", () => {
+         Sql("INSERT INTO Sobre (EmpresaId, SobreId) VALUES (1, 7); INSERT INTO SobreRechazoDGI VALUES (1, 7, 'M1', 'x');");
+         Page p = Post(Open("DLT,1,5"), "EDELETE.");
+         Check(!p.Html.Contains("gx-error-message"), "no error");
+         Post(Open("DLT,1,7"), "EENTER.");
+         Equal("0|0", Sql("SELECT COUNT(*) FROM Sobre") + "|" + Sql("SELECT COUNT(*) FROM SobreRechazoDGI"), "deleted");
+      });
+      Test("errors: duplicate key, unknown Empresa, changed since read, referenced by FECab; nothing stored", () => {
+         Page p = Open("INS,1,0");
+         p.Fields["SOBREID"] = "5"; p.Row(1, "X1", "dup");
+         p = Post(p, "EENTER.");
+         Check(p.Shows("El registro ya existe"), "duplicate message");
+         Equal("X1", p["SOBREMOTIVO_0001"], "posted row drawn again");
+         p = Open("INS,0,0");
+         p.Fields["EMPRESAID"] = "3"; p.Fields["SOBREID"] = "1";
+         Check(Post(p, "EENTER.").Shows("No existe 'Empresa'."), "foreign key message");
+         p = Open("UPD,1,5");
+         Sql("UPDATE Sobre SET SobreEstado = 'A MANO' WHERE SobreId = 5");
+         p.Fields["SOBREESTADO"] = "DESDE FORM";
+         Check(Post(p, "EENTER.").Shows("El registro de Sobre fue modificado por otro usuario"), "was changed message");
+         p = Open("UPD,1,5");
+         Sql("UPDATE SobreRechazoDGI SET SobreGlosa = 'a mano' WHERE SobreMotivo = 'E01'");
+         p.Row(1, null, "desde form");
+         Check(Post(p, "EENTER.").Shows("El registro de SobreRechazoDGI fue modificado por otro usuario"), "line was changed message");
+         Sql("INSERT INTO FECab VALUES (1, '2026-05-01', 1, 5)");
+         Check(Post(Open("DLT,1,5"), "EDELETE.").Shows("No se puede eliminar"), "referenced message");
+         Equal("1|5|A MANO;a mano|2|0", Sql("SELECT EmpresaId, SobreId, SobreEstado FROM Sobre") + ";" + Sql("SELECT SobreGlosa FROM SobreRechazoDGI WHERE SobreMotivo = 'E01'") + "|" + Sql("SELECT COUNT(*) FROM SobreRechazoDGI") + "|" + Sql("SELECT COUNT(*) FROM Sobre WHERE EmpresaId <> 1 OR SobreId <> 5"), "database unchanged");
+      });
+      Test("navigate: first, next, previous, last walk the envelopes in key order; past the end a message", () => {
+         Sql("INSERT INTO Sobre (EmpresaId, SobreId, SobreEstado) VALUES (1, 7, 'SIETE'), (2, 3, 'TRES');");
+         Page p = Post(Open(""), "EFIRST.");
+         Equal("1/5 UPD E01", p["EMPRESAID"] + "/" + p["SOBREID"] + " " + p["Mode"] + " " + p["SOBREMOTIVO_0001"], "first");
+         var walk = new List<string>();
+         foreach ( string evt in new[] { "ENEXT.", "ENEXT.", "ENEXT.", "EPREVIOUS.", "ELAST.", "EFIRST.", "EPREVIOUS." } )
+         {
+            p = Post(p, evt);
+            walk.Add(p["EMPRESAID"] + "/" + p["SOBREID"] + (p.Shows("No hay más registros") ? "!" : ""));
+         }
+         Equal("1/7 2/3 2/3! 1/7 2/3 1/5 1/5!", string.Join(" ", walk), "walk");
+         p = Post(Post(p, "ENEXT."), "ENEXT.");
+         p.Fields["SOBREESTADO"] = "TRES CAMBIADO";
+         Post(p, "EENTER.");
+         Equal("TRES CAMBIADO", Sql("SELECT SobreEstado FROM Sobre WHERE EmpresaId = 2"), "confirm after walking");
       });
       Console.WriteLine(passed + " passed, " + failed + " failed");
       return failed == 0 ? 0 : 1;
