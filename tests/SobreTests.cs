@@ -89,7 +89,7 @@ static class SobreTests
    {
       Sql("DELETE FROM FECab; DELETE FROM SobreRechazoDGI; DELETE FROM Sobre; DELETE FROM Empresa;" +
           "INSERT INTO Empresa VALUES (1), (2);" +
-          "INSERT INTO Sobre (EmpresaId, SobreId, SobreFecha, SobreFechaHora, SobreEstado, SobreIdReceptor) VALUES (1, 5, '2026-05-01', '2026-05-01 10:30:00', 'ENVIADO', 211000);" +
+          "INSERT INTO Sobre (EmpresaId, SobreId, SobreFecha, SobreFechaHora, SobreEstado, SobreIdReceptor, SobreXMLGenerado) VALUES (1, 5, '2026-05-01', '2026-05-01 10:30:00', 'ENVIADO', 211000, '<CFE/>');" +
           "INSERT INTO SobreRechazoDGI VALUES (1, 5, 'E01', 'Firma invalida'), (1, 5, 'E02', 'RUT incorrecto');");
       try { body(); passed++; Console.WriteLine("ok   " + name); }
       catch ( Exception e ) { failed++; Console.WriteLine("FAIL " + name + ": " + e.Message); }
