@@ -13,7 +13,6 @@ namespace GeneXus.Application
    public class GxContext
    {
       public short nUserReturn;
-      public short wbHandled;
       public string wjLoc = "";
       public LocalUtil localUtil = new LocalUtil();
       public HttpAjaxContext httpAjaxContext = new HttpAjaxContext();

@@ -65,7 +65,7 @@ namespace GeneXus.Utils
       public void addItem( string text, string id, int type, string att ) { addItem(text, type, att); }
    }
 
-   public class GxUnknownObjectCollection : System.Collections.ArrayList
+   public class GxUnknownObjectCollection
    {
    }
 }

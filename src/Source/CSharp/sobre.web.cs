@@ -157,33 +157,27 @@ namespace GeneXus.Programs
                      sEvt = StringUtil.Left( sEvt, StringUtil.Len( sEvt)-1);
                      if ( StringUtil.StrCmp(sEvt, "ENTER") == 0 )
                      {
-                        context.wbHandled = 1;
                         btn_enter( ) ;
                         /* No code required for Cancel button. It is implemented as the Reset button. */
                      }
                      else if ( StringUtil.StrCmp(sEvt, "FIRST") == 0 )
                      {
-                        context.wbHandled = 1;
                         btn_first( ) ;
                      }
                      else if ( StringUtil.StrCmp(sEvt, "PREVIOUS") == 0 )
                      {
-                        context.wbHandled = 1;
                         btn_previous( ) ;
                      }
                      else if ( StringUtil.StrCmp(sEvt, "NEXT") == 0 )
                      {
-                        context.wbHandled = 1;
                         btn_next( ) ;
                      }
                      else if ( StringUtil.StrCmp(sEvt, "LAST") == 0 )
                      {
-                        context.wbHandled = 1;
                         btn_last( ) ;
                      }
                      else if ( StringUtil.StrCmp(sEvt, "DELETE") == 0 )
                      {
-                        context.wbHandled = 1;
                         btn_delete( ) ;
                      }
                   }
@@ -194,75 +188,51 @@ namespace GeneXus.Programs
 
       protected void btn_first( )
       {
-         nKeyPressed = 2;
          ScanStart0932( ) ;
-         if ( RcdFound32 == 0 )
-         {
-            GX_msglist.addItem(context.GetMessage( "GXM_norectobrow", ""), 0, "");
-         }
-         else
-         {
-            Gx_mode = "UPD";
-         }
-         standaloneNotModal( ) ;
-         standaloneModal( ) ;
          ScanEnd0932( ) ;
-         getByPrimaryKey( ) ;
+         GetMovedRecord0932( ) ;
       }
 
       protected void btn_previous( )
       {
-         nKeyPressed = 2;
          move_previous( ) ;
-         if ( RcdFound32 == 0 )
-         {
-            GX_msglist.addItem(context.GetMessage( "GXM_norectobrow", ""), 0, "");
-         }
-         else
-         {
-            Gx_mode = "UPD";
-         }
-         standaloneNotModal( ) ;
-         standaloneModal( ) ;
-         getByPrimaryKey( ) ;
+         GetMovedRecord0932( ) ;
       }
 
       protected void btn_next( )
       {
-         nKeyPressed = 2;
          move_next( ) ;
-         if ( RcdFound32 == 0 )
-         {
-            GX_msglist.addItem(context.GetMessage( "GXM_norectobrow", ""), 0, "");
-         }
-         else
-         {
-            Gx_mode = "UPD";
-         }
-         standaloneNotModal( ) ;
-         standaloneModal( ) ;
-         getByPrimaryKey( ) ;
+         GetMovedRecord0932( ) ;
       }
 
       protected void btn_last( )
       {
-         nKeyPressed = 2;
          ScanStart0932( ) ;
-         if ( RcdFound32 == 0 )
-         {
-            GX_msglist.addItem(context.GetMessage( "GXM_norectobrow", ""), 0, "");
-         }
-         else
+         if ( RcdFound32 != 0 )
          {
             while ( RcdFound32 != 0 )
             {
                ScanNext0932( ) ;
             }
+            RcdFound32 = 1;
+         }
+         ScanEnd0932( ) ;
+         GetMovedRecord0932( ) ;
+      }
+
+      protected void GetMovedRecord0932( )
+      {
+         nKeyPressed = 2;
+         if ( RcdFound32 == 0 )
+         {
+            GX_msglist.addItem(context.GetMessage( "GXM_norectobrow", ""), 0, "");
+         }
+         else
+         {
             Gx_mode = "UPD";
          }
          standaloneNotModal( ) ;
          standaloneModal( ) ;
-         ScanEnd0932( ) ;
          getByPrimaryKey( ) ;
       }
 
