@@ -68,9 +68,12 @@ namespace GeneXus.WebControls
          context.WriteHtmlText("<input type=\"hidden\" name=\"" + Attr(name) + "\" value=\"" + Attr(value) + "\">");
       }
 
-      public static void gx_single_line_edit( GxContext context, string name, string value, int enabled, int length )
+      // One attribute of the form: its label and its edit as a table row.
+      public static void gx_label_edit_row( GxContext context, string label, string caption, string name, string value, int enabled, int length )
       {
-         context.WriteHtmlText(Edit(name, value, enabled, length, ""));
+         context.WriteHtmlText("<tr><td>");
+         gx_label_ctrl(context, label, caption);
+         context.WriteHtmlText("</td><td>" + Edit(name, value, enabled, length, "") + "</td></tr>");
       }
 
       public static void gx_label_ctrl( GxContext context, string name, string caption )
