@@ -195,7 +195,7 @@ namespace GeneXus.Programs
 
       protected void GetKey0933( )
       {
-         /* Using cursor T000920 */
+         /* Using cursor T000919 */
          pr_default.execute(17, new Object[] {A1EmpresaId, n157SobreId, A157SobreId, A205SobreMotivo});
          if ( (pr_default.getStatus(17) != 101) )
          {
@@ -291,7 +291,7 @@ namespace GeneXus.Programs
                   BeforeInsert0933( ) ;
                   if ( AnyError == 0 )
                   {
-                     /* Using cursor T00094 */
+                     /* Using cursor T000920 */
                      pr_default.execute(18, new Object[] {A1EmpresaId, n157SobreId, A157SobreId, A205SobreMotivo, A206SobreGlosa});
                      pr_default.close(18);
                      dsDefault.SmartCacheProvider.SetUpdated("SobreRechazoDGI");
@@ -341,7 +341,7 @@ namespace GeneXus.Programs
                   BeforeUpdate0933( ) ;
                   if ( AnyError == 0 )
                   {
-                     /* Using cursor T00095 */
+                     /* Using cursor T000921 */
                      pr_default.execute(19, new Object[] {A206SobreGlosa, A1EmpresaId, n157SobreId, A157SobreId, A205SobreMotivo});
                      pr_default.close(19);
                      dsDefault.SmartCacheProvider.SetUpdated("SobreRechazoDGI");
@@ -393,7 +393,7 @@ namespace GeneXus.Programs
                BeforeDelete0933( ) ;
                if ( AnyError == 0 )
                {
-                  /* Using cursor T00096 */
+                  /* Using cursor T000922 */
                   pr_default.execute(20, new Object[] {A1EmpresaId, n157SobreId, A157SobreId, A205SobreMotivo});
                   pr_default.close(20);
                   dsDefault.SmartCacheProvider.SetUpdated("SobreRechazoDGI");
