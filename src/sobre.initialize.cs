@@ -6,18 +6,11 @@ using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using System.Xml.Serialization;
 using GeneXus.Application;
-using GeneXus.Cache;
-using GeneXus.Db2;
-using GeneXus.Data;
 using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
-using GeneXus.Web;
 using GeneXus.WebControls;
 using GeneXus.Http;
-using GeneXus.Http.Server;
-using GeneXus.Http.Client;
-using GeneXus.Search;
 using System.Web.Services;
 using GeneXus.Programs;
 namespace GeneXus.Programs {

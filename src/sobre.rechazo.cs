@@ -4,16 +4,8 @@ using System.Web.UI;
 using GeneXus.Http;
 using GeneXus.Procedure;
 using GeneXus.Application;
-using GeneXus.Metadata;
-using GeneXus.Servlet;
 using GeneXus.Utils;
-using GeneXus.Encryption;
-using GeneXus.Http.Server;
-using GeneXus.Http.Client;
-using GeneXus.Transactions;
 using GeneXus.WebControls;
-using GeneXus.XML;
-using GeneXus.Search;
 using System.Xml.Serialization;
 using GeneXus.Programs;
 

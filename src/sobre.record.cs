@@ -2,13 +2,10 @@ using System;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using GeneXus.Application;
-using GeneXus.Configuration;
-using GeneXus.Data;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using GeneXus.WebControls;
 using GeneXus.Http;
-using GeneXus.Storage;
 namespace GeneXus.Programs
 {
    public partial class sobre : GXDataArea , System.Web.SessionState.IRequiresSessionState

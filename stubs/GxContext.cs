@@ -96,19 +96,3 @@ namespace GeneXus.Application
       public void SetUpdated( string table ) { }
    }
 }
-
-// Namespaces the generated files name but take nothing from.
-namespace GeneXus.Cache { }
-namespace GeneXus.Db2 { }
-namespace GeneXus.Data { }
-namespace GeneXus.Web { }
-namespace GeneXus.Http.Server { }
-namespace GeneXus.Http.Client { }
-namespace GeneXus.Search { }
-namespace GeneXus.Configuration { }
-namespace GeneXus.Storage { }
-namespace GeneXus.Metadata { }
-namespace GeneXus.Servlet { }
-namespace GeneXus.Encryption { }
-namespace GeneXus.Transactions { }
-namespace GeneXus.XML { }
