@@ -40,7 +40,7 @@ public partial class sobre : GXDataArea, System.Web.SessionState.IRequiresSessio
 		lblTextblocksobrefecha_Jsonclick = "";
 		A193SobreFecha = DateTime.MinValue;
 		lblTextblocksobrefechahora_Jsonclick = "";
-		A194SobreFechaHora = (DateTime)(DateTime.MinValue);
+		A194SobreFechaHora = DateTime.MinValue;
 		lblTextblocksobrexmlgenerado_Jsonclick = "";
 		A195SobreXMLGenerado = "";
 		lblTextblocksobreidreceptor_Jsonclick = "";
@@ -50,7 +50,7 @@ public partial class sobre : GXDataArea, System.Web.SessionState.IRequiresSessio
 		lblTextblocksobreconsultaparm_Jsonclick = "";
 		A198SobreConsultaParm = "";
 		lblTextblocksobreconsultafechahora_Jsonclick = "";
-		A199SobreConsultaFechaHora = (DateTime)(DateTime.MinValue);
+		A199SobreConsultaFechaHora = DateTime.MinValue;
 		lblTextblocksobreconsultarealizada_Jsonclick = "";
 		lblTextblocksobrerespuestadgi_Jsonclick = "";
 		A204SobreRespuestaDGI = "";
@@ -61,7 +61,7 @@ public partial class sobre : GXDataArea, System.Web.SessionState.IRequiresSessio
 		lblTextblocksobreidunico_Jsonclick = "";
 		A322SobreIdUnico = "";
 		lblTextblocksobrefechainvocaws_Jsonclick = "";
-		A489SobreFechaInvocaWS = (DateTime)(DateTime.MinValue);
+		A489SobreFechaInvocaWS = DateTime.MinValue;
 		Gridsobre_rechazoContainer = new GXWebGrid( context);
 		Gridsobre_rechazoColumn = new GXWebColumn();
 		A205SobreMotivo = "";
@@ -86,12 +86,12 @@ public partial class sobre : GXDataArea, System.Web.SessionState.IRequiresSessio
 		imgBtn_delete2_Jsonclick = "";
 		imgBtn_delete2_separator_Jsonclick = "";
 		Z193SobreFecha = DateTime.MinValue;
-		Z194SobreFechaHora = (DateTime)(DateTime.MinValue);
+		Z194SobreFechaHora = DateTime.MinValue;
 		Z210SobreEstado = "";
 		Z198SobreConsultaParm = "";
-		Z199SobreConsultaFechaHora = (DateTime)(DateTime.MinValue);
+		Z199SobreConsultaFechaHora = DateTime.MinValue;
 		Z322SobreIdUnico = "";
-		Z489SobreFechaInvocaWS = (DateTime)(DateTime.MinValue);
+		Z489SobreFechaInvocaWS = DateTime.MinValue;
 		AV13Pgmname = "";
 		sMode32 = "";
 		sEvt = "";

@@ -22,9 +22,9 @@ namespace GeneXus.Programs
          {
             RcdFound32 = 1;
             A1EmpresaId = T000917_A1EmpresaId[0] ;
-            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A1EmpresaId", StringUtil.LTrim( StringUtil.Str( (decimal)(A1EmpresaId), 18, 0)));
+            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A1EmpresaId", StringUtil.LTrim( StringUtil.Str( A1EmpresaId, 18, 0)));
             A157SobreId = T000917_A157SobreId[0] ;
-            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A157SobreId", StringUtil.LTrim( StringUtil.Str( (decimal)(A157SobreId), 10, 0)));
+            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A157SobreId", StringUtil.LTrim( StringUtil.Str( A157SobreId, 10, 0)));
             n157SobreId = T000917_n157SobreId[0] ;
          }
       }
@@ -38,9 +38,9 @@ namespace GeneXus.Programs
          {
             RcdFound32 = 1;
             A1EmpresaId = T000917_A1EmpresaId[0] ;
-            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A1EmpresaId", StringUtil.LTrim( StringUtil.Str( (decimal)(A1EmpresaId), 18, 0)));
+            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A1EmpresaId", StringUtil.LTrim( StringUtil.Str( A1EmpresaId, 18, 0)));
             A157SobreId = T000917_A157SobreId[0] ;
-            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A157SobreId", StringUtil.LTrim( StringUtil.Str( (decimal)(A157SobreId), 10, 0)));
+            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A157SobreId", StringUtil.LTrim( StringUtil.Str( A157SobreId, 10, 0)));
             n157SobreId = T000917_n157SobreId[0] ;
          }
       }
@@ -82,37 +82,37 @@ namespace GeneXus.Programs
       protected void DisableAttributes0932( )
       {
          edtEmpresaId_Enabled = 0;
-         context.httpAjaxContext.ajax_rsp_assign_prop("", false, edtEmpresaId_Internalname, "Enabled", StringUtil.LTrim( StringUtil.Str( (decimal)(edtEmpresaId_Enabled), 5, 0)));
+         context.httpAjaxContext.ajax_rsp_assign_prop("", false, edtEmpresaId_Internalname, "Enabled", StringUtil.LTrim( StringUtil.Str( edtEmpresaId_Enabled, 5, 0)));
          edtSobreId_Enabled = 0;
-         context.httpAjaxContext.ajax_rsp_assign_prop("", false, edtSobreId_Internalname, "Enabled", StringUtil.LTrim( StringUtil.Str( (decimal)(edtSobreId_Enabled), 5, 0)));
+         context.httpAjaxContext.ajax_rsp_assign_prop("", false, edtSobreId_Internalname, "Enabled", StringUtil.LTrim( StringUtil.Str( edtSobreId_Enabled, 5, 0)));
          edtSobreFecha_Enabled = 0;
-         context.httpAjaxContext.ajax_rsp_assign_prop("", false, edtSobreFecha_Internalname, "Enabled", StringUtil.LTrim( StringUtil.Str( (decimal)(edtSobreFecha_Enabled), 5, 0)));
+         context.httpAjaxContext.ajax_rsp_assign_prop("", false, edtSobreFecha_Internalname, "Enabled", StringUtil.LTrim( StringUtil.Str( edtSobreFecha_Enabled, 5, 0)));
          edtSobreFechaHora_Enabled = 0;
-         context.httpAjaxContext.ajax_rsp_assign_prop("", false, edtSobreFechaHora_Internalname, "Enabled", StringUtil.LTrim( StringUtil.Str( (decimal)(edtSobreFechaHora_Enabled), 5, 0)));
+         context.httpAjaxContext.ajax_rsp_assign_prop("", false, edtSobreFechaHora_Internalname, "Enabled", StringUtil.LTrim( StringUtil.Str( edtSobreFechaHora_Enabled, 5, 0)));
          edtSobreXMLGenerado_Enabled = 0;
-         context.httpAjaxContext.ajax_rsp_assign_prop("", false, edtSobreXMLGenerado_Internalname, "Enabled", StringUtil.LTrim( StringUtil.Str( (decimal)(edtSobreXMLGenerado_Enabled), 5, 0)));
+         context.httpAjaxContext.ajax_rsp_assign_prop("", false, edtSobreXMLGenerado_Internalname, "Enabled", StringUtil.LTrim( StringUtil.Str( edtSobreXMLGenerado_Enabled, 5, 0)));
          edtSobreIdReceptor_Enabled = 0;
-         context.httpAjaxContext.ajax_rsp_assign_prop("", false, edtSobreIdReceptor_Internalname, "Enabled", StringUtil.LTrim( StringUtil.Str( (decimal)(edtSobreIdReceptor_Enabled), 5, 0)));
+         context.httpAjaxContext.ajax_rsp_assign_prop("", false, edtSobreIdReceptor_Internalname, "Enabled", StringUtil.LTrim( StringUtil.Str( edtSobreIdReceptor_Enabled, 5, 0)));
          edtSobreEnviado_Enabled = 0;
-         context.httpAjaxContext.ajax_rsp_assign_prop("", false, edtSobreEnviado_Internalname, "Enabled", StringUtil.LTrim( StringUtil.Str( (decimal)(edtSobreEnviado_Enabled), 5, 0)));
+         context.httpAjaxContext.ajax_rsp_assign_prop("", false, edtSobreEnviado_Internalname, "Enabled", StringUtil.LTrim( StringUtil.Str( edtSobreEnviado_Enabled, 5, 0)));
          edtSobreEstado_Enabled = 0;
-         context.httpAjaxContext.ajax_rsp_assign_prop("", false, edtSobreEstado_Internalname, "Enabled", StringUtil.LTrim( StringUtil.Str( (decimal)(edtSobreEstado_Enabled), 5, 0)));
+         context.httpAjaxContext.ajax_rsp_assign_prop("", false, edtSobreEstado_Internalname, "Enabled", StringUtil.LTrim( StringUtil.Str( edtSobreEstado_Enabled, 5, 0)));
          edtSobreConsultaParm_Enabled = 0;
-         context.httpAjaxContext.ajax_rsp_assign_prop("", false, edtSobreConsultaParm_Internalname, "Enabled", StringUtil.LTrim( StringUtil.Str( (decimal)(edtSobreConsultaParm_Enabled), 5, 0)));
+         context.httpAjaxContext.ajax_rsp_assign_prop("", false, edtSobreConsultaParm_Internalname, "Enabled", StringUtil.LTrim( StringUtil.Str( edtSobreConsultaParm_Enabled, 5, 0)));
          edtSobreConsultaFechaHora_Enabled = 0;
-         context.httpAjaxContext.ajax_rsp_assign_prop("", false, edtSobreConsultaFechaHora_Internalname, "Enabled", StringUtil.LTrim( StringUtil.Str( (decimal)(edtSobreConsultaFechaHora_Enabled), 5, 0)));
+         context.httpAjaxContext.ajax_rsp_assign_prop("", false, edtSobreConsultaFechaHora_Internalname, "Enabled", StringUtil.LTrim( StringUtil.Str( edtSobreConsultaFechaHora_Enabled, 5, 0)));
          edtSobreConsultaRealizada_Enabled = 0;
-         context.httpAjaxContext.ajax_rsp_assign_prop("", false, edtSobreConsultaRealizada_Internalname, "Enabled", StringUtil.LTrim( StringUtil.Str( (decimal)(edtSobreConsultaRealizada_Enabled), 5, 0)));
+         context.httpAjaxContext.ajax_rsp_assign_prop("", false, edtSobreConsultaRealizada_Internalname, "Enabled", StringUtil.LTrim( StringUtil.Str( edtSobreConsultaRealizada_Enabled, 5, 0)));
          edtSobreRespuestaDGI_Enabled = 0;
-         context.httpAjaxContext.ajax_rsp_assign_prop("", false, edtSobreRespuestaDGI_Internalname, "Enabled", StringUtil.LTrim( StringUtil.Str( (decimal)(edtSobreRespuestaDGI_Enabled), 5, 0)));
+         context.httpAjaxContext.ajax_rsp_assign_prop("", false, edtSobreRespuestaDGI_Internalname, "Enabled", StringUtil.LTrim( StringUtil.Str( edtSobreRespuestaDGI_Enabled, 5, 0)));
          edtSobreConsultaRespuestaDGI_Enabled = 0;
-         context.httpAjaxContext.ajax_rsp_assign_prop("", false, edtSobreConsultaRespuestaDGI_Internalname, "Enabled", StringUtil.LTrim( StringUtil.Str( (decimal)(edtSobreConsultaRespuestaDGI_Enabled), 5, 0)));
+         context.httpAjaxContext.ajax_rsp_assign_prop("", false, edtSobreConsultaRespuestaDGI_Internalname, "Enabled", StringUtil.LTrim( StringUtil.Str( edtSobreConsultaRespuestaDGI_Enabled, 5, 0)));
          edtSobreErrorWS_Enabled = 0;
-         context.httpAjaxContext.ajax_rsp_assign_prop("", false, edtSobreErrorWS_Internalname, "Enabled", StringUtil.LTrim( StringUtil.Str( (decimal)(edtSobreErrorWS_Enabled), 5, 0)));
+         context.httpAjaxContext.ajax_rsp_assign_prop("", false, edtSobreErrorWS_Internalname, "Enabled", StringUtil.LTrim( StringUtil.Str( edtSobreErrorWS_Enabled, 5, 0)));
          edtSobreIdUnico_Enabled = 0;
-         context.httpAjaxContext.ajax_rsp_assign_prop("", false, edtSobreIdUnico_Internalname, "Enabled", StringUtil.LTrim( StringUtil.Str( (decimal)(edtSobreIdUnico_Enabled), 5, 0)));
+         context.httpAjaxContext.ajax_rsp_assign_prop("", false, edtSobreIdUnico_Internalname, "Enabled", StringUtil.LTrim( StringUtil.Str( edtSobreIdUnico_Enabled, 5, 0)));
          edtSobreFechaInvocaWS_Enabled = 0;
-         context.httpAjaxContext.ajax_rsp_assign_prop("", false, edtSobreFechaInvocaWS_Internalname, "Enabled", StringUtil.LTrim( StringUtil.Str( (decimal)(edtSobreFechaInvocaWS_Enabled), 5, 0)));
+         context.httpAjaxContext.ajax_rsp_assign_prop("", false, edtSobreFechaInvocaWS_Internalname, "Enabled", StringUtil.LTrim( StringUtil.Str( edtSobreFechaInvocaWS_Enabled, 5, 0)));
       }
 
       protected void ZM0933( short GX_JID )
@@ -494,7 +494,7 @@ namespace GeneXus.Programs
       protected void AddRow0933( )
       {
          nGXsfl_121_idx = (short)(nGXsfl_121_idx+1);
-         sGXsfl_121_idx = StringUtil.PadL( StringUtil.LTrimStr( (decimal)(nGXsfl_121_idx), 4, 0), 4, "0");
+         sGXsfl_121_idx = StringUtil.PadL( StringUtil.LTrimStr( nGXsfl_121_idx, 4, 0), 4, "0");
          edtSobreMotivo_Internalname = "SOBREMOTIVO_"+sGXsfl_121_idx ;
          edtSobreGlosa_Internalname = "SOBREGLOSA_"+sGXsfl_121_idx ;
          SendRow0933( ) ;
@@ -530,15 +530,15 @@ namespace GeneXus.Programs
             {
                subGridsobre_rechazo_Linesclass = subGridsobre_rechazo_Class+"Odd";
             }
-            subGridsobre_rechazo_Backcolor = (int)(0xFFFFFF) ;
+            subGridsobre_rechazo_Backcolor = 0xFFFFFF ;
          }
          else if ( subGridsobre_rechazo_Backcolorstyle == 3 )
          {
             /* Report style subfile background logic. */
             subGridsobre_rechazo_Backstyle = 1;
-            if ( ((int)((nGXsfl_121_idx) % (2))) == 0 )
+            if ( nGXsfl_121_idx % 2 == 0 )
             {
-               subGridsobre_rechazo_Backcolor = (int)(0x0) ;
+               subGridsobre_rechazo_Backcolor = 0x0 ;
                if ( StringUtil.StrCmp(subGridsobre_rechazo_Class, "") != 0 )
                {
                   subGridsobre_rechazo_Linesclass = subGridsobre_rechazo_Class+"Even";
@@ -546,7 +546,7 @@ namespace GeneXus.Programs
             }
             else
             {
-               subGridsobre_rechazo_Backcolor = (int)(0xFFFFFF) ;
+               subGridsobre_rechazo_Backcolor = 0xFFFFFF ;
                if ( StringUtil.StrCmp(subGridsobre_rechazo_Class, "") != 0 )
                {
                   subGridsobre_rechazo_Linesclass = subGridsobre_rechazo_Class+"Odd";
@@ -559,14 +559,14 @@ namespace GeneXus.Programs
          StyleString = "";
          ROClassString = ClassString;
          /* Subfile cell */
-         Gridsobre_rechazoRow.AddColumnProperties("edit", 1, isAjaxCallMode( ), new Object[] {(String)edtSobreMotivo_Internalname,StringUtil.RTrim( A205SobreMotivo),(String)"",TempTags+" onchange=\"gx.evt.onchange(this)\" "+" onblur=\";gx.evt.onblur(122);\"",(String)"",(String)"",(String)"",(String)"",(String)"",(String)edtSobreMotivo_Jsonclick,(short)0,(String)ClassString,(String)StyleString,(String)ROClassString,(short)-1,(short)edtSobreMotivo_Enabled,(short)1,(String)"text",(String)"",(short)0,(String)"px",(short)17,(String)"px",(short)50,(short)0,(short)0,(short)121,(short)1,(short)-1,(short)-1,(bool)true,(String)"",(String)"left"});
+         Gridsobre_rechazoRow.AddColumnProperties("edit", 1, isAjaxCallMode( ), new Object[] {edtSobreMotivo_Internalname,StringUtil.RTrim( A205SobreMotivo),"",TempTags+" onchange=\"gx.evt.onchange(this)\" "+" onblur=\";gx.evt.onblur(122);\"","","","","","",edtSobreMotivo_Jsonclick,(short)0,ClassString,StyleString,ROClassString,(short)-1,(short)edtSobreMotivo_Enabled,(short)1,"text","",(short)0,"px",(short)17,"px",(short)50,(short)0,(short)0,(short)121,(short)1,(short)-1,(short)-1,true,"","left"});
          /* End of Columns property logic. */
          TempTags = " gxoch1=\"gx.fn.setControlValue('nIsMod_33_"+sGXsfl_121_idx+"',1);\"  onfocus=\"gx.evt.onfocus(this, 123,'',false,'"+sGXsfl_121_idx+"',121)\"";
          ClassString = "Attribute";
          StyleString = "";
          ROClassString = ClassString;
          /* Subfile cell */
-         Gridsobre_rechazoRow.AddColumnProperties("edit", 1, isAjaxCallMode( ), new Object[] {(String)edtSobreGlosa_Internalname,StringUtil.RTrim( A206SobreGlosa),(String)"",TempTags+" onchange=\"gx.evt.onchange(this)\" "+" onblur=\";gx.evt.onblur(123);\"",(String)"",(String)"",(String)"",(String)"",(String)"",(String)edtSobreGlosa_Jsonclick,(short)0,(String)ClassString,(String)StyleString,(String)ROClassString,(short)-1,(short)edtSobreGlosa_Enabled,(short)0,(String)"text",(String)"",(short)0,(String)"px",(short)17,(String)"px",(short)500,(short)0,(short)0,(short)121,(short)1,(short)-1,(short)-1,(bool)true,(String)"",(String)"left"});
+         Gridsobre_rechazoRow.AddColumnProperties("edit", 1, isAjaxCallMode( ), new Object[] {edtSobreGlosa_Internalname,StringUtil.RTrim( A206SobreGlosa),"",TempTags+" onchange=\"gx.evt.onchange(this)\" "+" onblur=\";gx.evt.onblur(123);\"","","","","","",edtSobreGlosa_Jsonclick,(short)0,ClassString,StyleString,ROClassString,(short)-1,(short)edtSobreGlosa_Enabled,(short)0,"text","",(short)0,"px",(short)17,"px",(short)500,(short)0,(short)0,(short)121,(short)1,(short)-1,(short)-1,true,"","left"});
          /* End of Columns property logic. */
          context.httpAjaxContext.ajax_sending_grid_row(Gridsobre_rechazoRow);
          GXCCtl = "Z205SobreMotivo_" + sGXsfl_121_idx;
@@ -574,20 +574,20 @@ namespace GeneXus.Programs
          GXCCtl = "Z206SobreGlosa_" + sGXsfl_121_idx;
          GxWebStd.gx_hidden_field( context, GXCCtl, StringUtil.RTrim( Z206SobreGlosa));
          GXCCtl = "nRcdDeleted_33_" + sGXsfl_121_idx;
-         GxWebStd.gx_hidden_field( context, GXCCtl, StringUtil.LTrim( StringUtil.NToC( (decimal)(nRcdDeleted_33), 4, 0, ",", "")));
+         GxWebStd.gx_hidden_field( context, GXCCtl, StringUtil.LTrim( StringUtil.NToC( nRcdDeleted_33, 4, 0, ",", "")));
          GXCCtl = "nRcdExists_33_" + sGXsfl_121_idx;
-         GxWebStd.gx_hidden_field( context, GXCCtl, StringUtil.LTrim( StringUtil.NToC( (decimal)(nRcdExists_33), 4, 0, ",", "")));
+         GxWebStd.gx_hidden_field( context, GXCCtl, StringUtil.LTrim( StringUtil.NToC( nRcdExists_33, 4, 0, ",", "")));
          GXCCtl = "nIsMod_33_" + sGXsfl_121_idx;
-         GxWebStd.gx_hidden_field( context, GXCCtl, StringUtil.LTrim( StringUtil.NToC( (decimal)(nIsMod_33), 4, 0, ",", "")));
+         GxWebStd.gx_hidden_field( context, GXCCtl, StringUtil.LTrim( StringUtil.NToC( nIsMod_33, 4, 0, ",", "")));
          GXCCtl = "vMODE_" + sGXsfl_121_idx;
          GxWebStd.gx_hidden_field( context, GXCCtl, StringUtil.RTrim( Gx_mode));
          GXCCtl = "vEMPRESAID_" + sGXsfl_121_idx;
-         GxWebStd.gx_hidden_field( context, GXCCtl, StringUtil.LTrim( StringUtil.NToC( (decimal)(AV7EmpresaId), 18, 0, ",", "")));
+         GxWebStd.gx_hidden_field( context, GXCCtl, StringUtil.LTrim( StringUtil.NToC( AV7EmpresaId, 18, 0, ",", "")));
          GXCCtl = "vSOBREID_" + sGXsfl_121_idx;
-         GxWebStd.gx_hidden_field( context, GXCCtl, StringUtil.LTrim( StringUtil.NToC( (decimal)(AV8SobreId), 10, 0, ",", "")));
+         GxWebStd.gx_hidden_field( context, GXCCtl, StringUtil.LTrim( StringUtil.NToC( AV8SobreId, 10, 0, ",", "")));
          /* Send hidden variables. */
-         GxWebStd.gx_hidden_field( context, "SOBREMOTIVO_"+sGXsfl_121_idx+"Enabled", StringUtil.LTrim( StringUtil.NToC( (decimal)(edtSobreMotivo_Enabled), 5, 0, ".", "")));
-         GxWebStd.gx_hidden_field( context, "SOBREGLOSA_"+sGXsfl_121_idx+"Enabled", StringUtil.LTrim( StringUtil.NToC( (decimal)(edtSobreGlosa_Enabled), 5, 0, ".", "")));
+         GxWebStd.gx_hidden_field( context, "SOBREMOTIVO_"+sGXsfl_121_idx+"Enabled", StringUtil.LTrim( StringUtil.NToC( edtSobreMotivo_Enabled, 5, 0, ".", "")));
+         GxWebStd.gx_hidden_field( context, "SOBREGLOSA_"+sGXsfl_121_idx+"Enabled", StringUtil.LTrim( StringUtil.NToC( edtSobreGlosa_Enabled, 5, 0, ".", "")));
          /* Send data. */
          context.httpAjaxContext.ajax_sending_grid_row(null);
          Gridsobre_rechazoContainer.AddRow(Gridsobre_rechazoRow);

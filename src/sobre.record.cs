@@ -19,7 +19,7 @@ namespace GeneXus.Programs
             ZM0932( 11) ;
             RcdFound32 = 1;
             A157SobreId = T00095_A157SobreId[0];
-            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A157SobreId", StringUtil.LTrim( StringUtil.Str( (decimal)(A157SobreId), 10, 0)));
+            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A157SobreId", StringUtil.LTrim( StringUtil.Str( A157SobreId, 10, 0)));
             n157SobreId = T00095_n157SobreId[0];
             A193SobreFecha = T00095_A193SobreFecha[0];
             context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A193SobreFecha", context.localUtil.Format(A193SobreFecha, "99/99/99"));
@@ -28,9 +28,9 @@ namespace GeneXus.Programs
             A195SobreXMLGenerado = T00095_A195SobreXMLGenerado[0];
             context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A195SobreXMLGenerado", A195SobreXMLGenerado);
             A197SobreIdReceptor = T00095_A197SobreIdReceptor[0];
-            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A197SobreIdReceptor", StringUtil.LTrim( StringUtil.Str( (decimal)(A197SobreIdReceptor), 10, 0)));
+            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A197SobreIdReceptor", StringUtil.LTrim( StringUtil.Str( A197SobreIdReceptor, 10, 0)));
             A202SobreEnviado = T00095_A202SobreEnviado[0];
-            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A202SobreEnviado", StringUtil.LTrim( StringUtil.Str( (decimal)(A202SobreEnviado), 4, 0)));
+            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A202SobreEnviado", StringUtil.LTrim( StringUtil.Str( A202SobreEnviado, 4, 0)));
             A210SobreEstado = T00095_A210SobreEstado[0];
             context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A210SobreEstado", A210SobreEstado);
             A198SobreConsultaParm = T00095_A198SobreConsultaParm[0];
@@ -38,7 +38,7 @@ namespace GeneXus.Programs
             A199SobreConsultaFechaHora = T00095_A199SobreConsultaFechaHora[0];
             context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A199SobreConsultaFechaHora", context.localUtil.TToC( A199SobreConsultaFechaHora, 8, 5, 0, 3, "/", ":", " "));
             A200SobreConsultaRealizada = T00095_A200SobreConsultaRealizada[0];
-            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A200SobreConsultaRealizada", StringUtil.LTrim( StringUtil.Str( (decimal)(A200SobreConsultaRealizada), 2, 0)));
+            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A200SobreConsultaRealizada", StringUtil.LTrim( StringUtil.Str( A200SobreConsultaRealizada, 2, 0)));
             A204SobreRespuestaDGI = T00095_A204SobreRespuestaDGI[0];
             context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A204SobreRespuestaDGI", A204SobreRespuestaDGI);
             A211SobreConsultaRespuestaDGI = T00095_A211SobreConsultaRespuestaDGI[0];
@@ -52,7 +52,7 @@ namespace GeneXus.Programs
             context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A489SobreFechaInvocaWS", context.localUtil.TToC( A489SobreFechaInvocaWS, 8, 5, 0, 3, "/", ":", " "));
             n489SobreFechaInvocaWS = T00095_n489SobreFechaInvocaWS[0];
             A1EmpresaId = T00095_A1EmpresaId[0];
-            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A1EmpresaId", StringUtil.LTrim( StringUtil.Str( (decimal)(A1EmpresaId), 18, 0)));
+            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A1EmpresaId", StringUtil.LTrim( StringUtil.Str( A1EmpresaId, 18, 0)));
             Z1EmpresaId = A1EmpresaId;
             Z157SobreId = A157SobreId;
             sMode32 = Gx_mode;
@@ -107,9 +107,9 @@ namespace GeneXus.Programs
             if ( (pr_default.getStatus(8) != 101) && ( ( T000910_A1EmpresaId[0] > A1EmpresaId ) || ( T000910_A1EmpresaId[0] == A1EmpresaId ) && ( T000910_A157SobreId[0] > A157SobreId ) ) )
             {
                A1EmpresaId = T000910_A1EmpresaId[0];
-               context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A1EmpresaId", StringUtil.LTrim( StringUtil.Str( (decimal)(A1EmpresaId), 18, 0)));
+               context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A1EmpresaId", StringUtil.LTrim( StringUtil.Str( A1EmpresaId, 18, 0)));
                A157SobreId = T000910_A157SobreId[0];
-               context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A157SobreId", StringUtil.LTrim( StringUtil.Str( (decimal)(A157SobreId), 10, 0)));
+               context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A157SobreId", StringUtil.LTrim( StringUtil.Str( A157SobreId, 10, 0)));
                n157SobreId = T000910_n157SobreId[0];
                RcdFound32 = 1;
             }
@@ -131,9 +131,9 @@ namespace GeneXus.Programs
             if ( (pr_default.getStatus(9) != 101) && ( ( T000911_A1EmpresaId[0] < A1EmpresaId ) || ( T000911_A1EmpresaId[0] == A1EmpresaId ) && ( T000911_A157SobreId[0] < A157SobreId ) ) )
             {
                A1EmpresaId = T000911_A1EmpresaId[0];
-               context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A1EmpresaId", StringUtil.LTrim( StringUtil.Str( (decimal)(A1EmpresaId), 18, 0)));
+               context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A1EmpresaId", StringUtil.LTrim( StringUtil.Str( A1EmpresaId, 18, 0)));
                A157SobreId = T000911_A157SobreId[0];
-               context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A157SobreId", StringUtil.LTrim( StringUtil.Str( (decimal)(A157SobreId), 10, 0)));
+               context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A157SobreId", StringUtil.LTrim( StringUtil.Str( A157SobreId, 10, 0)));
                n157SobreId = T000911_n157SobreId[0];
                RcdFound32 = 1;
             }
@@ -157,10 +157,10 @@ namespace GeneXus.Programs
             else if ( ( A1EmpresaId != Z1EmpresaId ) || ( A157SobreId != Z157SobreId ) )
             {
                A1EmpresaId = Z1EmpresaId;
-               context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A1EmpresaId", StringUtil.LTrim( StringUtil.Str( (decimal)(A1EmpresaId), 18, 0)));
+               context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A1EmpresaId", StringUtil.LTrim( StringUtil.Str( A1EmpresaId, 18, 0)));
                A157SobreId = Z157SobreId;
                n157SobreId = false;
-               context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A157SobreId", StringUtil.LTrim( StringUtil.Str( (decimal)(A157SobreId), 10, 0)));
+               context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A157SobreId", StringUtil.LTrim( StringUtil.Str( A157SobreId, 10, 0)));
                GX_msglist.addItem(context.GetMessage( "GXM_getbeforeupd", ""), "CandidateKeyNotFound", 1, "EMPRESAID");
                AnyError = 1;
                GX_FocusControl = edtEmpresaId_Internalname;
@@ -233,10 +233,10 @@ namespace GeneXus.Programs
          if ( ( A1EmpresaId != Z1EmpresaId ) || ( A157SobreId != Z157SobreId ) )
          {
             A1EmpresaId = Z1EmpresaId;
-            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A1EmpresaId", StringUtil.LTrim( StringUtil.Str( (decimal)(A1EmpresaId), 18, 0)));
+            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A1EmpresaId", StringUtil.LTrim( StringUtil.Str( A1EmpresaId, 18, 0)));
             A157SobreId = Z157SobreId;
             n157SobreId = false;
-            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A157SobreId", StringUtil.LTrim( StringUtil.Str( (decimal)(A157SobreId), 10, 0)));
+            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A157SobreId", StringUtil.LTrim( StringUtil.Str( A157SobreId, 10, 0)));
             GX_msglist.addItem(context.GetMessage( "GXM_getbeforedlt", ""), 1, "EMPRESAID");
             AnyError = 1;
             GX_FocusControl = edtEmpresaId_Internalname;
@@ -537,13 +537,13 @@ namespace GeneXus.Programs
             ChangePostValue( edtSobreGlosa_Internalname, StringUtil.RTrim( A206SobreGlosa)) ;
             ChangePostValue( "ZT_Z205SobreMotivo_"+sGXsfl_121_idx, StringUtil.RTrim( Z205SobreMotivo)) ;
             ChangePostValue( "ZT_Z206SobreGlosa_"+sGXsfl_121_idx, StringUtil.RTrim( Z206SobreGlosa)) ;
-            ChangePostValue( "nRcdDeleted_33_"+sGXsfl_121_idx, StringUtil.LTrim( StringUtil.NToC( (decimal)(nRcdDeleted_33), 4, 0, ",", ""))) ;
-            ChangePostValue( "nRcdExists_33_"+sGXsfl_121_idx, StringUtil.LTrim( StringUtil.NToC( (decimal)(nRcdExists_33), 4, 0, ",", ""))) ;
-            ChangePostValue( "nIsMod_33_"+sGXsfl_121_idx, StringUtil.LTrim( StringUtil.NToC( (decimal)(nIsMod_33), 4, 0, ",", ""))) ;
+            ChangePostValue( "nRcdDeleted_33_"+sGXsfl_121_idx, StringUtil.LTrim( StringUtil.NToC( nRcdDeleted_33, 4, 0, ",", ""))) ;
+            ChangePostValue( "nRcdExists_33_"+sGXsfl_121_idx, StringUtil.LTrim( StringUtil.NToC( nRcdExists_33, 4, 0, ",", ""))) ;
+            ChangePostValue( "nIsMod_33_"+sGXsfl_121_idx, StringUtil.LTrim( StringUtil.NToC( nIsMod_33, 4, 0, ",", ""))) ;
             if ( nIsMod_33 != 0 )
             {
-               ChangePostValue( "SOBREMOTIVO_"+sGXsfl_121_idx+"Enabled", StringUtil.LTrim( StringUtil.NToC( (decimal)(edtSobreMotivo_Enabled), 5, 0, ".", ""))) ;
-               ChangePostValue( "SOBREGLOSA_"+sGXsfl_121_idx+"Enabled", StringUtil.LTrim( StringUtil.NToC( (decimal)(edtSobreGlosa_Enabled), 5, 0, ".", ""))) ;
+               ChangePostValue( "SOBREMOTIVO_"+sGXsfl_121_idx+"Enabled", StringUtil.LTrim( StringUtil.NToC( edtSobreMotivo_Enabled, 5, 0, ".", ""))) ;
+               ChangePostValue( "SOBREGLOSA_"+sGXsfl_121_idx+"Enabled", StringUtil.LTrim( StringUtil.NToC( edtSobreGlosa_Enabled, 5, 0, ".", ""))) ;
             }
          }
          InitAll0933( ) ;
@@ -603,7 +603,7 @@ namespace GeneXus.Programs
          if ( AnyError != 0 )
          {
             context.wjLoc = "";
-            context.nUserReturn = (short)(0);
+            context.nUserReturn = 0;
          }
       }
 

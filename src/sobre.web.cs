@@ -393,20 +393,20 @@ namespace GeneXus.Programs
       protected void InitializeNonKey0932( )
       {
          A193SobreFecha = DateTime.MinValue;
-         A194SobreFechaHora = (DateTime)(DateTime.MinValue);
+         A194SobreFechaHora = DateTime.MinValue;
          A195SobreXMLGenerado = "";
          A197SobreIdReceptor = 0;
          A202SobreEnviado = 0;
          A210SobreEstado = "";
          A198SobreConsultaParm = "";
-         A199SobreConsultaFechaHora = (DateTime)(DateTime.MinValue);
+         A199SobreConsultaFechaHora = DateTime.MinValue;
          A200SobreConsultaRealizada = 0;
          A204SobreRespuestaDGI = "";
          A211SobreConsultaRespuestaDGI = "";
          A229SobreErrorWS = "";
          A322SobreIdUnico = "";
          n322SobreIdUnico = false;
-         A489SobreFechaInvocaWS = (DateTime)(DateTime.MinValue);
+         A489SobreFechaInvocaWS = DateTime.MinValue;
          n489SobreFechaInvocaWS = false;
       }
 
@@ -426,7 +426,7 @@ namespace GeneXus.Programs
       protected void ReadRow0933( )
       {
          nGXsfl_121_idx = (short)(nGXsfl_121_idx+1);
-         sGXsfl_121_idx = StringUtil.PadL( StringUtil.LTrimStr( (decimal)(nGXsfl_121_idx), 4, 0), 4, "0");
+         sGXsfl_121_idx = StringUtil.PadL( StringUtil.LTrimStr( nGXsfl_121_idx, 4, 0), 4, "0");
          edtSobreMotivo_Internalname = "SOBREMOTIVO_"+sGXsfl_121_idx;
          edtSobreGlosa_Internalname = "SOBREGLOSA_"+sGXsfl_121_idx;
          edtSobreMotivo_Enabled = (int)(context.localUtil.CToN( cgiGet( "SOBREMOTIVO_"+sGXsfl_121_idx+"Enabled"), ",", "."));
@@ -446,7 +446,7 @@ namespace GeneXus.Programs
          while ( nGXsfl_121_idx < nRC_Gridsobre_rechazo )
          {
             nGXsfl_121_idx = (short)(nGXsfl_121_idx+1);
-            sGXsfl_121_idx = StringUtil.PadL( StringUtil.LTrimStr( (decimal)(nGXsfl_121_idx), 4, 0), 4, "0");
+            sGXsfl_121_idx = StringUtil.PadL( StringUtil.LTrimStr( nGXsfl_121_idx, 4, 0), 4, "0");
             ChangePostValue( "Z205SobreMotivo_"+sGXsfl_121_idx, cgiGet( "ZT_"+"Z205SobreMotivo_"+sGXsfl_121_idx)) ;
             ChangePostValue( "Z206SobreGlosa_"+sGXsfl_121_idx, cgiGet( "ZT_"+"Z206SobreGlosa_"+sGXsfl_121_idx)) ;
          }
@@ -490,17 +490,17 @@ namespace GeneXus.Programs
          GxWebStd.gx_button_ctrl( context, "BTN_LAST", ">|", "ELAST.", 1) ;
          GxWebStd.gx_msg_list( context) ;
          context.WriteHtmlText( "<table>") ;
-         GxWebStd.gx_label_edit_row( context, "TEXTBLOCKEMPRESAID", "Empresa Id", edtEmpresaId_Internalname, StringUtil.LTrim( StringUtil.NToC( (decimal)(A1EmpresaId), 18, 0, ",", "")), edtEmpresaId_Enabled, 18) ;
-         GxWebStd.gx_label_edit_row( context, "TEXTBLOCKSOBREID", "Sobre Id", edtSobreId_Internalname, StringUtil.LTrim( StringUtil.NToC( (decimal)(A157SobreId), 10, 0, ",", "")), edtSobreId_Enabled, 10) ;
+         GxWebStd.gx_label_edit_row( context, "TEXTBLOCKEMPRESAID", "Empresa Id", edtEmpresaId_Internalname, StringUtil.LTrim( StringUtil.NToC( A1EmpresaId, 18, 0, ",", "")), edtEmpresaId_Enabled, 18) ;
+         GxWebStd.gx_label_edit_row( context, "TEXTBLOCKSOBREID", "Sobre Id", edtSobreId_Internalname, StringUtil.LTrim( StringUtil.NToC( A157SobreId, 10, 0, ",", "")), edtSobreId_Enabled, 10) ;
          GxWebStd.gx_label_edit_row( context, "TEXTBLOCKSOBREFECHA", "Sobre Fecha", edtSobreFecha_Internalname, context.localUtil.Format(A193SobreFecha, "99/99/99"), edtSobreFecha_Enabled, 8) ;
          GxWebStd.gx_label_edit_row( context, "TEXTBLOCKSOBREFECHAHORA", "Sobre Fecha Hora", edtSobreFechaHora_Internalname, context.localUtil.TToC( A194SobreFechaHora, 8, 5, 0, 3, "/", ":", " "), edtSobreFechaHora_Enabled, 14) ;
          GxWebStd.gx_label_edit_row( context, "TEXTBLOCKSOBREXMLGENERADO", "Sobre XMLGenerado", edtSobreXMLGenerado_Internalname, A195SobreXMLGenerado, edtSobreXMLGenerado_Enabled, 2097152) ;
-         GxWebStd.gx_label_edit_row( context, "TEXTBLOCKSOBREIDRECEPTOR", "Sobre Id Receptor", edtSobreIdReceptor_Internalname, StringUtil.LTrim( StringUtil.NToC( (decimal)(A197SobreIdReceptor), 10, 0, ",", "")), edtSobreIdReceptor_Enabled, 10) ;
-         GxWebStd.gx_label_edit_row( context, "TEXTBLOCKSOBREENVIADO", "Sobre Enviado", edtSobreEnviado_Internalname, StringUtil.LTrim( StringUtil.NToC( (decimal)(A202SobreEnviado), 4, 0, ",", "")), edtSobreEnviado_Enabled, 4) ;
+         GxWebStd.gx_label_edit_row( context, "TEXTBLOCKSOBREIDRECEPTOR", "Sobre Id Receptor", edtSobreIdReceptor_Internalname, StringUtil.LTrim( StringUtil.NToC( A197SobreIdReceptor, 10, 0, ",", "")), edtSobreIdReceptor_Enabled, 10) ;
+         GxWebStd.gx_label_edit_row( context, "TEXTBLOCKSOBREENVIADO", "Sobre Enviado", edtSobreEnviado_Internalname, StringUtil.LTrim( StringUtil.NToC( A202SobreEnviado, 4, 0, ",", "")), edtSobreEnviado_Enabled, 4) ;
          GxWebStd.gx_label_edit_row( context, "TEXTBLOCKSOBREESTADO", "Sobre Estado", edtSobreEstado_Internalname, StringUtil.RTrim( A210SobreEstado), edtSobreEstado_Enabled, 20) ;
          GxWebStd.gx_label_edit_row( context, "TEXTBLOCKSOBRECONSULTAPARM", "Sobre Consulta Parm", edtSobreConsultaParm_Internalname, A198SobreConsultaParm, edtSobreConsultaParm_Enabled, 1024) ;
          GxWebStd.gx_label_edit_row( context, "TEXTBLOCKSOBRECONSULTAFECHAHORA", "Sobre Consulta Fecha Hora", edtSobreConsultaFechaHora_Internalname, context.localUtil.TToC( A199SobreConsultaFechaHora, 8, 5, 0, 3, "/", ":", " "), edtSobreConsultaFechaHora_Enabled, 14) ;
-         GxWebStd.gx_label_edit_row( context, "TEXTBLOCKSOBRECONSULTAREALIZADA", "Sobre Consulta Realizada", edtSobreConsultaRealizada_Internalname, StringUtil.LTrim( StringUtil.NToC( (decimal)(A200SobreConsultaRealizada), 2, 0, ",", "")), edtSobreConsultaRealizada_Enabled, 2) ;
+         GxWebStd.gx_label_edit_row( context, "TEXTBLOCKSOBRECONSULTAREALIZADA", "Sobre Consulta Realizada", edtSobreConsultaRealizada_Internalname, StringUtil.LTrim( StringUtil.NToC( A200SobreConsultaRealizada, 2, 0, ",", "")), edtSobreConsultaRealizada_Enabled, 2) ;
          GxWebStd.gx_label_edit_row( context, "TEXTBLOCKSOBRERESPUESTADGI", "Sobre Respuesta DGI", edtSobreRespuestaDGI_Internalname, A204SobreRespuestaDGI, edtSobreRespuestaDGI_Enabled, 2097152) ;
          GxWebStd.gx_label_edit_row( context, "TEXTBLOCKSOBRECONSULTARESPUESTADGI", "Sobre Consulta Respuesta DGI", edtSobreConsultaRespuestaDGI_Internalname, A211SobreConsultaRespuestaDGI, edtSobreConsultaRespuestaDGI_Enabled, 2097152) ;
          GxWebStd.gx_label_edit_row( context, "TEXTBLOCKSOBREERRORWS", "Sobre Error WS", edtSobreErrorWS_Internalname, A229SobreErrorWS, edtSobreErrorWS_Enabled, 2097152) ;
@@ -558,23 +558,23 @@ namespace GeneXus.Programs
          context.WriteHtmlText( "<input type=\"reset\" id=\"BTN_CANCEL\" value=\"Cancelar\">") ;
          GxWebStd.gx_button_ctrl( context, "BTN_DELETE", "Eliminar", "EDELETE.", bttBtn_delete_Enabled) ;
          /* Send hidden variables. */
-         GxWebStd.gx_hidden_field( context, "Z1EmpresaId", StringUtil.LTrim( StringUtil.NToC( (decimal)(Z1EmpresaId), 18, 0, ",", "")));
-         GxWebStd.gx_hidden_field( context, "Z157SobreId", StringUtil.LTrim( StringUtil.NToC( (decimal)(Z157SobreId), 10, 0, ",", "")));
+         GxWebStd.gx_hidden_field( context, "Z1EmpresaId", StringUtil.LTrim( StringUtil.NToC( Z1EmpresaId, 18, 0, ",", "")));
+         GxWebStd.gx_hidden_field( context, "Z157SobreId", StringUtil.LTrim( StringUtil.NToC( Z157SobreId, 10, 0, ",", "")));
          GxWebStd.gx_hidden_field( context, "Z193SobreFecha", context.localUtil.DToC( Z193SobreFecha, 0, "/"));
          GxWebStd.gx_hidden_field( context, "Z194SobreFechaHora", context.localUtil.TToC( Z194SobreFechaHora, 10, 8, 0, 0, "/", ":", " "));
-         GxWebStd.gx_hidden_field( context, "Z197SobreIdReceptor", StringUtil.LTrim( StringUtil.NToC( (decimal)(Z197SobreIdReceptor), 10, 0, ",", "")));
-         GxWebStd.gx_hidden_field( context, "Z202SobreEnviado", StringUtil.LTrim( StringUtil.NToC( (decimal)(Z202SobreEnviado), 4, 0, ",", "")));
+         GxWebStd.gx_hidden_field( context, "Z197SobreIdReceptor", StringUtil.LTrim( StringUtil.NToC( Z197SobreIdReceptor, 10, 0, ",", "")));
+         GxWebStd.gx_hidden_field( context, "Z202SobreEnviado", StringUtil.LTrim( StringUtil.NToC( Z202SobreEnviado, 4, 0, ",", "")));
          GxWebStd.gx_hidden_field( context, "Z210SobreEstado", StringUtil.RTrim( Z210SobreEstado));
          GxWebStd.gx_hidden_field( context, "Z198SobreConsultaParm", Z198SobreConsultaParm);
          GxWebStd.gx_hidden_field( context, "Z199SobreConsultaFechaHora", context.localUtil.TToC( Z199SobreConsultaFechaHora, 10, 8, 0, 0, "/", ":", " "));
-         GxWebStd.gx_hidden_field( context, "Z200SobreConsultaRealizada", StringUtil.LTrim( StringUtil.NToC( (decimal)(Z200SobreConsultaRealizada), 2, 0, ",", "")));
+         GxWebStd.gx_hidden_field( context, "Z200SobreConsultaRealizada", StringUtil.LTrim( StringUtil.NToC( Z200SobreConsultaRealizada, 2, 0, ",", "")));
          GxWebStd.gx_hidden_field( context, "Z322SobreIdUnico", StringUtil.RTrim( Z322SobreIdUnico));
          GxWebStd.gx_hidden_field( context, "Z489SobreFechaInvocaWS", context.localUtil.TToC( Z489SobreFechaInvocaWS, 10, 8, 0, 0, "/", ":", " "));
          GxWebStd.gx_hidden_field( context, "Mode", StringUtil.RTrim( Gx_mode));
-         GxWebStd.gx_hidden_field( context, "nRC_Gridsobre_rechazo", StringUtil.LTrim( StringUtil.NToC( (decimal)(nGXsfl_121_idx), 4, 0, ",", "")));
+         GxWebStd.gx_hidden_field( context, "nRC_Gridsobre_rechazo", StringUtil.LTrim( StringUtil.NToC( nGXsfl_121_idx, 4, 0, ",", "")));
          GxWebStd.gx_hidden_field( context, "vMODE", StringUtil.RTrim( wcpOGx_mode));
-         GxWebStd.gx_hidden_field( context, "vEMPRESAID", StringUtil.LTrim( StringUtil.NToC( (decimal)(AV7EmpresaId), 18, 0, ",", "")));
-         GxWebStd.gx_hidden_field( context, "vSOBREID", StringUtil.LTrim( StringUtil.NToC( (decimal)(AV8SobreId), 10, 0, ",", "")));
+         GxWebStd.gx_hidden_field( context, "vEMPRESAID", StringUtil.LTrim( StringUtil.NToC( AV7EmpresaId, 18, 0, ",", "")));
+         GxWebStd.gx_hidden_field( context, "vSOBREID", StringUtil.LTrim( StringUtil.NToC( AV8SobreId, 10, 0, ",", "")));
          GxWebStd.gx_hidden_field( context, "sCallerURL", sCallerURL);
          context.WriteHtmlText( "</form></body></html>") ;
       }
