@@ -12,7 +12,6 @@ using GeneXus.Utils;
 using GeneXus.WebControls;
 using GeneXus.Http;
 using System.Web.Services;
-using GeneXus.Programs;
 namespace GeneXus.Programs {
 public partial class sobre : GXDataArea, System.Web.SessionState.IRequiresSessionState
 {

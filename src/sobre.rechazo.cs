@@ -7,7 +7,6 @@ using GeneXus.Application;
 using GeneXus.Utils;
 using GeneXus.WebControls;
 using System.Xml.Serialization;
-using GeneXus.Programs;
 
 namespace GeneXus.Programs
 {
